@@ -227,7 +227,6 @@ namespace ISFReadPlot
                     ": Unable to read 'TitleText' property; using default; error is " + Exec.ToString() + 
                     "\r\n";
             }
-            // The title set here is overwritten by the clear call at the end of the constructor.
             graphPane.Title.Text = oValue.ToString();
             textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() +
                     ": Found graph 'Title text' of '" + graphPane.Title.Text + 
@@ -310,11 +309,10 @@ namespace ISFReadPlot
             graphPane = zedGraphControl_Main.GraphPane;
             textBoxDebug_TraceMessages.Text = motd;
 
-            ReadAppConfig();
-
-            // The clear handler runs once here to empty the chart, disable the buttons and set the
-            // default title.
+            // The clear handler runs once here to empty the chart and disable the buttons. The
+            // config is read after it, so the title from the settings replaces the default title.
             buttonMain_ClearPlots_Click(new object(), new EventArgs());
+            ReadAppConfig();
             toolTipDataGrid.SetToolTip(tabControl_Main, "Drag & drop ISF files and then press 'Plot Data' button");
             toolTipPlotDataButton.SetToolTip(buttonPlotData, "Drag & drop ISF files and then press 'Plot Data' button");
         }
