@@ -356,10 +356,10 @@ namespace ISFReadPlot
                     Application.DoEvents();
 
                     FileInfo File = new FileInfo(strFileName);
-                    // The name after the last backslash is split on '_'. Only names with at least
+                    // The name after the last '\' or '/' is split on '_'. Only names with at least
                     // three parts set the event, scope and channel. For "Ev100_240_CH3.isf", this
                     // gives event 100, scope "240" and channel "CH3".
-                    strArray = strFileName.Split('\\');
+                    strArray = strFileName.Split('\\', '/');
                     string strTmpWFI = strArray[strArray.Length - 1];
 
                     strArray = strTmpWFI.Split('_');
@@ -810,7 +810,7 @@ namespace ISFReadPlot
             {
                 filename = stringFileNameArray[i];
                 FileInfo File = new FileInfo(filename);
-                strArray = filename.Split('\\');
+                strArray = filename.Split('\\', '/');
                 string strTmpWFI = strArray[strArray.Length - 1];
                 strArray = strTmpWFI.Split('_');
 
@@ -819,10 +819,9 @@ namespace ISFReadPlot
 
                 if (strArray.Length >= 3)
                 {
-                    // Unlike RenderPlot, the event number here drops the first two characters
-                    // whatever they are. "Ev100" gives 100, and a part shorter than two characters
-                    // throws.
-                    if (!uint.TryParse(strArray[0].Substring(2), out EventID))
+                    // As in RenderPlot, each case of the "Ev" prefix is removed before the event
+                    // number is parsed. A value that does not parse becomes 0.
+                    if (!uint.TryParse(strArray[0].Replace("Ev", string.Empty).Replace("EV", string.Empty).Replace("ev", string.Empty), out EventID))
                     {
                         EventID = 0;
                     }
