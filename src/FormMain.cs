@@ -470,9 +470,9 @@ namespace ISFReadPlot
                             statusStrip1_ReadProgressBar.PerformStep();
                             Application.DoEvents();
 
-                            // The whole 1024-byte buffer is decoded as ASCII and passed to
-                            // ParseHeader, including any bytes after the '#'.
-                            string strData = Encoding.ASCII.GetString(byDataBuffer);
+                            // Only the header text, up to and including the '#', is decoded
+                            // as ASCII and passed to ParseHeader, so the binary data is not.
+                            string strData = Encoding.ASCII.GetString(byDataBuffer, 0, iHeaderLength + 1);
 
                             Header = ParseHeader(strData);
 

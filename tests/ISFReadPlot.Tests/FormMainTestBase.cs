@@ -117,14 +117,15 @@ namespace ISFReadPlot.Tests
         }
 
         /// <summary>
-        /// This is a ramp of the given length: sample i is i * 10.
+        /// This is a ramp of the given length that crosses zero: sample i is (i - length / 2) * 10.
+        /// No byte of it is a ';'.
         /// </summary>
         protected static short[] Ramp(int length)
         {
             short[] samples = new short[length];
             for (int i = 0; i < length; i++)
             {
-                samples[i] = (short)(i * 10);
+                samples[i] = (short)((i - length / 2) * 10);
             }
             return samples;
         }
