@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using ZedGraph;
 using System.Runtime.InteropServices;
 
@@ -694,7 +695,7 @@ namespace ISFReadPlot
                         //PT_OFF 0; This field describes the "Nth" point in a Pre-Trigger acquisition. 
                         // A 0 in this field means that the first point was the trigger point.
                         // NOTE: Contents in this field will vary if C1000 firmware is revised.
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.PT_OFF);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.PT_OFF);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");
@@ -712,7 +713,7 @@ namespace ISFReadPlot
                         && headerNameValue[0].ToUpper().Substring(0, strHeaderRecordCheck.Length) == strHeaderRecordCheck)
                     {
                         //XIN 1.9531E-005; In Sample mode this represents the Sample interval
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.X_INCR);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.X_INCR);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");
@@ -732,7 +733,7 @@ namespace ISFReadPlot
                         //XZE -0.0200032; The time relationship between the trigger and 
                         //  the first data point. In this example the first point 
                         // was acquired 20.0032 ms BEFORE the trigger. 
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.X_ZERO);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.X_ZERO);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");
@@ -745,7 +746,7 @@ namespace ISFReadPlot
                         //YOF -3.28E+001; "Y OFFSET" vertical position with respect to center screen 
                         // NOW in Volts, previously was in DIVS/10:
                         // In this case first point was -3.28V below center screen.
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.Y_OFF);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.Y_OFF);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");
@@ -756,7 +757,7 @@ namespace ISFReadPlot
                         && headerNameValue[0].ToUpper().Substring(0, strHeaderRecordCheck.Length) == strHeaderRecordCheck)
                     {
                         //YMU 1.66E-005; Vertical Scale Factor
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.Y_MULT);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.Y_MULT);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");
@@ -774,7 +775,7 @@ namespace ISFReadPlot
                         && headerNameValue[0].ToUpper().Substring(0, strHeaderRecordCheck.Length) == strHeaderRecordCheck)
                     {
                         //YZE 0; Y ZERO offset value, volts in this case 
-                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), out Header.Y_ZERO);
+                        bStatusOutcome = double.TryParse(headerNameValue[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Header.Y_ZERO);
                         if (!bStatusOutcome)
                         {
                             throw new ApplicationException("ParseHeader: Unable to parse '" + strHeaderRecordCheck + "'");

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -45,6 +47,28 @@ namespace ISFReadPlot.Tests
             Assert.Equal(3.0, (double)this.Grid.Rows[1].Cells["MaxValue"].Value, 12);
             Assert.StartsWith("Event 7 ", this.Chart.Title.Text);
             Assert.False(this.Get<Button>("buttonPlotData").Enabled);
+        }
+
+        [Fact]
+        public void HeaderDecimalsAreReadWithADotInACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                this.Drop(this.WriteIsf("Ev7_240_CH1.isf", "Ch1", Ramp(100)));
+                this.Grid.Rows[0].Cells["PercentageOfDataPointsToPlot"].Value = 100;
+
+                this.Click("buttonPlotData");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            CurveItem ramp = this.Chart.CurveList[0];
+            Assert.Equal(-2.0E-4 + 99 * 1.0E-6, ramp.Points[99].X, 12);
+            Assert.Equal(0.49, ramp.Points[99].Y, 12);
         }
 
         [Fact]
