@@ -368,6 +368,7 @@ namespace ISFReadPlot
                     statusStrip1_ReadProgressBar.PerformStep();
                     Application.DoEvents();
 
+                    CH = string.Empty;
                     if (strArray.Length >= 3)
                     {
                         // Each case of the "Ev" prefix is removed before the event number is
@@ -534,19 +535,19 @@ namespace ISFReadPlot
                                     double dMax = 0.0;
 
                                     // Min and Max are re-read from the grid for every point, so
-                                    // the cells act as the running extremes. Both start at 0 when
-                                    // the row is added. This means Max never shows below 0 and Min
-                                    // never shows above 0.
+                                    // the cells act as the running extremes. The first point of
+                                    // each plot sets both, so the 0 that the row starts with and
+                                    // the extremes of an earlier plot are not kept.
                                     double.TryParse(this.dataGridView_DataFiles.Rows[i].Cells["MaxValue"].Value.ToString(),
                                                     out dMax);
                                     double.TryParse(this.dataGridView_DataFiles.Rows[i].Cells["MinValue"].Value.ToString(),
                                                     out dMin);
                                     
-                                    if (Y > dMax)
+                                    if (iPoint == 0 || Y > dMax)
                                     {
                                         this.dataGridView_DataFiles.Rows[i].Cells["MaxValue"].Value = Y;
                                     }
-                                    else if (Y < dMin)
+                                    if (iPoint == 0 || Y < dMin)
                                     {
                                         this.dataGridView_DataFiles.Rows[i].Cells["MinValue"].Value = Y;
                                     }
@@ -571,8 +572,8 @@ namespace ISFReadPlot
                             Application.DoEvents();
 
                             // The curve label is the configured channel description. If the name
-                            // did not split into three parts, CH keeps the value from the previous
-                            // file. Each curve takes the next colour in ZedGraph's rotation.
+                            // did not split into three parts, CH is empty. Each curve takes the
+                            // next colour in ZedGraph's rotation.
                             graphPane.AddCurve(CH,
                                                ppl,
                                                ColorSymbolRotator.StaticNextColor,
@@ -818,6 +819,8 @@ namespace ISFReadPlot
                 statusStrip1_ReadProgressBar.PerformStep();
                 Application.DoEvents();
 
+                EventID = ChannelID = 0;
+                ChannelIDString = string.Empty;
                 if (strArray.Length >= 3)
                 {
                     // As in RenderPlot, each case of the "Ev" prefix is removed before the event
@@ -875,6 +878,11 @@ namespace ISFReadPlot
                     textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() +
                         ": Unable to open '" + filename +
                         "'; " + eXec.ToString() + "\r\n"; // forces a deny action for more files
+                    // The stream is closed here if an exception left it open after OpenRead.
+                    if (fsISFRead != null)
+                    {
+                        fsISFRead.Close();
+                    }
                     // This break stops adding the rest of the dropped or selected files, not just
                     // this one.
                     break;
@@ -941,10 +949,11 @@ namespace ISFReadPlot
             bool bIsIsfFile = true;
             stringFileNameArray = (string[])e.Data.GetData(DataFormats.FileDrop);
 
-            // The effect defaults to None, so an empty list is refused.
+            // The effect defaults to None, so an empty list, or a drag that holds no files, is
+            // refused.
             e.Effect = DragDropEffects.None;
 
-            if (stringFileNameArray.Length > 0)
+            if (stringFileNameArray != null && stringFileNameArray.Length > 0)
             {
                 foreach (string strFileName in stringFileNameArray)
                 {
