@@ -323,7 +323,7 @@ namespace ISFReadPlot
             FileStream fsISFRead = null;
             ISFHeader Header;
             uint EventID = 0;
-            uint ChannelID = 0;
+            uint ScopeID = 0;
             string CH = string.Empty;
             string [] strArray;
             string ChannelIDString = null;
@@ -380,9 +380,9 @@ namespace ISFReadPlot
                         {
                             EventID = 0;
                         }
-                        if (!uint.TryParse(strArray[1], out ChannelID))
+                        if (!uint.TryParse(strArray[1], out ScopeID))
                         {
-                            ChannelID = 0;
+                            ScopeID = 0;
                         }
                         // The channel is the text before the first '.' of the third part. A part
                         // with no '.' gives an empty channel and therefore no label match.
@@ -398,7 +398,7 @@ namespace ISFReadPlot
                         //
                         // from the config file get the label
                         //
-                        CH = GetChannelLabel(ChannelID.ToString(), ChannelIDString);
+                        CH = GetChannelLabel(ScopeID.ToString(), ChannelIDString);
                         // The title is rewritten for every file, so the chart shows the event and
                         // creation time of the last file parsed.
                         graphPane.Title.Text = "Event " + EventID.ToString() + " " + File.CreationTime.ToString();
@@ -800,7 +800,7 @@ namespace ISFReadPlot
             ISFHeader Header = new ISFHeader();
             string[] strArray;
             uint EventID = 0;
-            uint ChannelID = 0;
+            uint ScopeID = 0;
             string CH = string.Empty;
             string filename = null;
             string ChannelIDString = string.Empty;
@@ -819,7 +819,7 @@ namespace ISFReadPlot
                 statusStrip1_ReadProgressBar.PerformStep();
                 Application.DoEvents();
 
-                EventID = ChannelID = 0;
+                EventID = ScopeID = 0;
                 ChannelIDString = string.Empty;
                 if (strArray.Length >= 3)
                 {
@@ -829,9 +829,9 @@ namespace ISFReadPlot
                     {
                         EventID = 0;
                     }
-                    if (!uint.TryParse(strArray[1], out ChannelID))
+                    if (!uint.TryParse(strArray[1], out ScopeID))
                     {
-                        ChannelID = 0;
+                        ScopeID = 0;
                     }
                     strArray = strArray[2].Split('.');
                     if (strArray.Length >= 2)
@@ -845,7 +845,7 @@ namespace ISFReadPlot
                     //
                     // from the config file get the label
                     //
-                    CH = GetChannelLabel(ChannelID.ToString(),ChannelIDString);
+                    CH = GetChannelLabel(ScopeID.ToString(),ChannelIDString);
                     graphPane.Title.Text = "Event " + EventID.ToString() + " " + File.CreationTime.ToString();
                 }
                 try
@@ -911,7 +911,7 @@ namespace ISFReadPlot
                     this.dataGridView_DataFiles.Rows[iRow].Cells["TotalNumberOfDataPoints"].Value = Header.NR_PT;
                     // New rows default to plotting 52% of the data.
                     this.dataGridView_DataFiles.Rows[iRow].Cells["PercentageOfDataPointsToPlot"].Value =52;
-                    this.dataGridView_DataFiles.Rows[iRow].Cells["Label"].Value = GetChannelLabel(ChannelID.ToString(),ChannelIDString);
+                    this.dataGridView_DataFiles.Rows[iRow].Cells["Label"].Value = GetChannelLabel(ScopeID.ToString(),ChannelIDString);
                     this.dataGridView_DataFiles.Rows[iRow].Cells["Description"].Value = Header.WFI;
                     // Min and Max start at 0 because RenderPlot reads them back as its running
                     // extremes.
