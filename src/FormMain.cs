@@ -335,7 +335,7 @@ namespace ISFReadPlot
             byte[] lengthData = new byte[1];
             int WaveFormLength = 0;
             WFMValue wfmConvert;
-            byte[] lengthData1 = new byte[1];
+            byte[] waveFormData = new byte[1];
 
             for (int i = 0; i < this.dataGridView_DataFiles.Rows.Count; i++)
             {
@@ -361,9 +361,9 @@ namespace ISFReadPlot
                     // three parts set the event, scope and channel. For "Ev100_240_CH3.isf", this
                     // gives event 100, scope "240" and channel "CH3".
                     strArray = strFileName.Split('\\', '/');
-                    string strTmpWFI = strArray[strArray.Length - 1];
+                    string strShortFileName = strArray[strArray.Length - 1];
 
-                    strArray = strTmpWFI.Split('_');
+                    strArray = strShortFileName.Split('_');
 
                     statusStrip1_ReadProgressBar.PerformStep();
                     Application.DoEvents();
@@ -491,12 +491,12 @@ namespace ISFReadPlot
                             // maths. With 4000 data bytes at 52%, this reads 4000 * 52 / 100 =
                             // 2080 bytes, which is 1040 points.
                             WaveFormLength = (int)(fsISFRead.Length - iByte) * iDataPointsPercentToRender / 100;
-                            lengthData1 = new byte[WaveFormLength];
+                            waveFormData = new byte[WaveFormLength];
 
-                            fsISFRead.Read(lengthData1, 0, WaveFormLength);
+                            fsISFRead.Read(waveFormData, 0, WaveFormLength);
                             fsISFRead.Close();
                             fsISFRead = null;
-                            textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() +": Read '" +lengthData1.Length.ToString("###,###,###") + "' bytes from '" + strFileName +"'\r\n";
+                            textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() +": Read '" +waveFormData.Length.ToString("###,###,###") + "' bytes from '" + strFileName +"'\r\n";
                             statusStrip1_ReadProgressBar.PerformStep();
 
                             wfmConvert = new WFMValue();
@@ -515,8 +515,8 @@ namespace ISFReadPlot
                                     // to b1. Both overlay s at offsets 0 and 1, and on a
                                     // little-endian host b1 is the high byte. Bytes 0x01,0x00 give
                                     // s = 256.
-                                    wfmConvert.b1 = lengthData1[2*iPoint];
-                                    wfmConvert.b0 = lengthData1[(2*iPoint) + 1];
+                                    wfmConvert.b1 = waveFormData[2*iPoint];
+                                    wfmConvert.b0 = waveFormData[(2*iPoint) + 1];
 
                                     // This is the time of a point: XZE + (index - PT_OFF) * XIN.
                                     // With XZE -0.02, XIN 2E-5, PT_OFF 0 and index 100, X = -0.02
@@ -594,7 +594,7 @@ namespace ISFReadPlot
                             statusStrip1_PlotProgressBar.PerformStep();
                             Application.DoEvents();
 
-                            textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() + ": Processed '" + lengthData1.Length.ToString("###,###,###") + "' bytes\r\n";
+                            textBoxDebug_TraceMessages.Text += DateTime.Now.ToString() + ": Processed '" + waveFormData.Length.ToString("###,###,###") + "' bytes\r\n";
                         }
                         else
                         {
@@ -813,8 +813,8 @@ namespace ISFReadPlot
                 filename = stringFileNameArray[i];
                 FileInfo File = new FileInfo(filename);
                 strArray = filename.Split('\\', '/');
-                string strTmpWFI = strArray[strArray.Length - 1];
-                strArray = strTmpWFI.Split('_');
+                string strShortFileName = strArray[strArray.Length - 1];
+                strArray = strShortFileName.Split('_');
 
                 statusStrip1_ReadProgressBar.PerformStep();
                 Application.DoEvents();
