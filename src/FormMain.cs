@@ -319,7 +319,6 @@ namespace ISFReadPlot
         }
         public void RenderPlot()
         {
-            string strHeaderData = string.Empty;
             FileStream fsISFRead = null;
             ISFHeader Header;
             uint EventID = 0;
@@ -801,7 +800,6 @@ namespace ISFReadPlot
             string[] strArray;
             uint EventID = 0;
             uint ScopeID = 0;
-            string CH = string.Empty;
             string filename = null;
             string ChannelIDString = string.Empty;
             statusStrip1_ReadProgressBar.PerformStep();
@@ -842,10 +840,6 @@ namespace ISFReadPlot
                     {
                         ChannelIDString = string.Empty;
                     }
-                    //
-                    // from the config file get the label
-                    //
-                    CH = GetChannelLabel(ScopeID.ToString(),ChannelIDString);
                     graphPane.Title.Text = "Event " + EventID.ToString() + " " + File.CreationTime.ToString();
                 }
                 try
@@ -947,7 +941,6 @@ namespace ISFReadPlot
             FileInfo fi;
             string[] stringFileNameArray = (string[])e.Data.GetData(DataFormats.FileDrop);
             bool bIsIsfFile = true;
-            stringFileNameArray = (string[])e.Data.GetData(DataFormats.FileDrop);
 
             // The effect defaults to None, so an empty list, or a drag that holds no files, is
             // refused.
